@@ -16,16 +16,14 @@ internal partial class Module
     [DllImport("kernel32.dll", EntryPoint = "GetProcAddress")]
     public static extern int GetProcAddress(int hModule, string procName);
 
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
+    public static unsafe void delete(void* p0) => Marshal.FreeHGlobal((IntPtr)p0);
 
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    public static extern unsafe void* @new(uint p0);
+    public static unsafe void* @new(uint p0) => (void*)Marshal.AllocHGlobal((IntPtr)p0);
 
+    [DllImport("kernel32.dll", EntryPoint = "lstrcpyA")]
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
     public static extern unsafe sbyte* lstrcpyA(sbyte* p0, sbyte* p1);
 
     /// <summary>
@@ -108,6 +106,30 @@ internal partial class Module
             Module.FreeLibrary(library);
         }
         *(int*)((byte*)x + 76) = 0;
+    }
+
+    public static unsafe void bm(SGSensor* x)
+    {
+        int library;
+
+        library = *(int*)((byte*)x + 132);
+        if (library != 0)
+        {
+            Module.FreeLibrary(library);
+        }
+        *(int*)((byte*)x + 132) = 0;
+    }
+
+    public static unsafe void av(SGExtraction* x)
+    {
+        int library;
+
+        library = *(int*)((byte*)x + 20);
+        if (library != 0)
+        {
+            Module.FreeLibrary(library);
+        }
+        *(int*)((byte*)x + 20) = 0;
     }
 
     public static unsafe int ResetMatchingError(SGMatching* x)
