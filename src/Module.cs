@@ -67,7 +67,7 @@ internal partial class Module
     /// </summary>
     public static unsafe void* DeleteSensor(SGSensor* x, uint y)
     {
-        Module.bm(x);
+        Module.ReleaseSensor(x);
         if ((y & 1) != 0)
         {
             Module.delete(unchecked(x));
@@ -77,7 +77,7 @@ internal partial class Module
 
     public static unsafe void* DeleteExtraction(SGExtraction* x, uint y)
     {
-        Module.av(x);
+        Module.ReleaseExtraction(x);
         if ((y & 1) != 0)
         {
             Module.delete(unchecked(x));
@@ -108,7 +108,7 @@ internal partial class Module
         *(int*)((byte*)x + 76) = 0;
     }
 
-    public static unsafe void bm(SGSensor* x)
+    public static unsafe void ReleaseSensor(SGSensor* x)
     {
         int library;
 
@@ -120,7 +120,7 @@ internal partial class Module
         *(int*)((byte*)x + 132) = 0;
     }
 
-    public static unsafe void av(SGExtraction* x)
+    public static unsafe void ReleaseExtraction(SGExtraction* x)
     {
         int library;
 
