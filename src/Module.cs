@@ -70,9 +70,9 @@ internal partial class Module
         Module.ReleaseSensor(x);
         if ((y & 1) != 0)
         {
-            Module.delete(unchecked(x));
+            Module.delete(x);
         }
-        return unchecked(x);
+        return x;
     }
 
     public static unsafe void* DeleteExtraction(SGExtraction* x, uint y)
@@ -80,9 +80,9 @@ internal partial class Module
         Module.ReleaseExtraction(x);
         if ((y & 1) != 0)
         {
-            Module.delete(unchecked(x));
+            Module.delete(x);
         }
-        return unchecked(x);
+        return x;
     }
 
     public static unsafe void* DeleteMatching(SGMatching* x, uint y)
@@ -90,9 +90,9 @@ internal partial class Module
         Module.ReleaseMatching(x);
         if ((y & 1) != 0)
         {
-            Module.delete(unchecked(x));
+            Module.delete(x);
         }
-        return unchecked(x);
+        return x;
     }
 
     public static unsafe void ReleaseMatching(SGMatching* x)
@@ -145,10 +145,10 @@ internal partial class Module
     public static unsafe int GetSensorInterface(SGSensor* x, ISensor** pSensor)
     {
         *(int*)((byte*)x + 140) = 1;
-        uint sensor = unchecked((uint)(*(int*)x));
+        int sensor = *(int*)x;
         if (sensor != 0)
         {
-            *(int*)(unchecked(pSensor)) = unchecked((int)sensor);
+            *(int*)pSensor = sensor;
             *(int*)((byte*)x + 140) = 0;
         }
         return *(int*)((byte*)x + 140);
