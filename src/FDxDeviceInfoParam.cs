@@ -59,24 +59,23 @@ namespace SecuGen.FDxSDK.Windows
 
         public FDxDeviceInfoParam()
         {
-            int num = 0;
+            int index = 0;
             DeviceID = 0;
 
             // The buffer is one byte longer than DEV_SN_LENGTH (16 bytes) to hold a terminating
             // zero after the serial number.
-            byte[] temp = new byte[(int)FDxConstants.DEV_SN_LENGTH + 1];
-            temp.Initialize();
+            DeviceSN = new byte[(int)FDxConstants.DEV_SN_LENGTH + 1];
+            DeviceSN.Initialize();
 
-            DeviceSN = temp;
             // Every byte, including the terminator slot at index 15, is set to zero, so the serial
             // number reads as empty until a device fills it.
             do
             {
-                DeviceSN[num] = 0;
-                num++;
+                DeviceSN[index] = 0;
+                index++;
             }
-            while (num < (int)FDxConstants.DEV_SN_LENGTH + 1);
-            DeviceSN[15] = 0;
+            while (index < (int)FDxConstants.DEV_SN_LENGTH + 1);
+            DeviceSN[(int)FDxConstants.DEV_SN_LENGTH] = 0;
             ComPort = 0;
             ComSpeed = 0;
             ImageWidth = 0;
