@@ -1,12 +1,9 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
 internal partial class Module
 {
-    // Methods
-
     [DllImport("kernel32.dll", EntryPoint = "LoadLibraryA")]
     public static extern int LoadLibraryA(string lpLibFileName);
 
@@ -16,10 +13,8 @@ internal partial class Module
     [DllImport("kernel32.dll", EntryPoint = "GetProcAddress")]
     public static extern int GetProcAddress(int hModule, string procName);
 
-    [SuppressUnmanagedCodeSecurity]
     public static unsafe void delete(void* p0) => Marshal.FreeHGlobal((IntPtr)p0);
 
-    [SuppressUnmanagedCodeSecurity]
     public static unsafe void* @new(uint p0) => (void*)Marshal.AllocHGlobal((IntPtr)p0);
 
     [DllImport("kernel32.dll", EntryPoint = "lstrcpyA")]
@@ -154,7 +149,6 @@ internal partial class Module
         return *(int*)((byte*)x + 140);
     }
 
-    [SpecialName]
     public static unsafe SGUtil* InitUtil(SGUtil* x)
     {
         return x;
