@@ -13,13 +13,13 @@ internal partial class Module
     [DllImport("kernel32.dll", EntryPoint = "GetProcAddress")]
     public static extern int GetProcAddress(int hModule, string procName);
 
-    public static unsafe void delete(void* p0) => Marshal.FreeHGlobal((IntPtr)p0);
+    public static unsafe void delete(void* memory) => Marshal.FreeHGlobal((IntPtr)memory);
 
-    public static unsafe void* @new(uint p0) => (void*)Marshal.AllocHGlobal((IntPtr)p0);
+    public static unsafe void* @new(uint size) => (void*)Marshal.AllocHGlobal((IntPtr)size);
 
     [DllImport("kernel32.dll", EntryPoint = "lstrcpyA")]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* lstrcpyA(sbyte* p0, sbyte* p1);
+    public static extern unsafe sbyte* lstrcpyA(sbyte* destination, sbyte* source);
 
     /// <summary>
     /// Example: x = -100, y = 200 gives 200 + 600 + 5 = 805, which is below 3000, so 3805 is
@@ -41,95 +41,95 @@ internal partial class Module
     /// <summary>
     /// The last error code is stored as an int at byte offset 140 of the sensor object.
     /// </summary>
-    public static unsafe int GetSensorError(SGSensor* x)
+    public static unsafe int GetSensorError(SGSensor* sensor)
     {
-        return *(int*)((byte*)x + 140);
+        return *(int*)((byte*)sensor + 140);
     }
 
-    public static unsafe int GetExtractionError(SGExtraction* x)
+    public static unsafe int GetExtractionError(SGExtraction* extraction)
     {
-        return *(int*)((byte*)x + 28);
+        return *(int*)((byte*)extraction + 28);
     }
 
-    public static unsafe int GetMatchingError(SGMatching* x)
+    public static unsafe int GetMatchingError(SGMatching* matching)
     {
-        return *(int*)((byte*)x + 84);
+        return *(int*)((byte*)matching + 84);
     }
 
     /// <summary>
-    /// Cleanup always runs first. Bit 0 of y decides whether the object's memory is also freed. The
+    /// Cleanup always runs first. Bit 0 of flags decides whether the object's memory is also freed. The
     /// same pointer is returned either way.
     /// </summary>
-    public static unsafe void* DeleteSensor(SGSensor* x, uint y)
+    public static unsafe void* DeleteSensor(SGSensor* sensor, uint flags)
     {
-        Module.ReleaseSensor(x);
-        if ((y & 1) != 0)
+        Module.ReleaseSensor(sensor);
+        if ((flags & 1) != 0)
         {
-            Module.delete(x);
+            Module.delete(sensor);
         }
-        return x;
+        return sensor;
     }
 
-    public static unsafe void* DeleteExtraction(SGExtraction* x, uint y)
+    public static unsafe void* DeleteExtraction(SGExtraction* extraction, uint flags)
     {
-        Module.ReleaseExtraction(x);
-        if ((y & 1) != 0)
+        Module.ReleaseExtraction(extraction);
+        if ((flags & 1) != 0)
         {
-            Module.delete(x);
+            Module.delete(extraction);
         }
-        return x;
+        return extraction;
     }
 
-    public static unsafe void* DeleteMatching(SGMatching* x, uint y)
+    public static unsafe void* DeleteMatching(SGMatching* matching, uint flags)
     {
-        Module.ReleaseMatching(x);
-        if ((y & 1) != 0)
+        Module.ReleaseMatching(matching);
+        if ((flags & 1) != 0)
         {
-            Module.delete(x);
+            Module.delete(matching);
         }
-        return x;
+        return matching;
     }
 
-    public static unsafe void ReleaseMatching(SGMatching* x)
+    public static unsafe void ReleaseMatching(SGMatching* matching)
     {
         int library;
 
         // The loaded library handle sits at offset 76. A zero handle means nothing is loaded.
-        library = *(int*)((byte*)x + 76);
+        library = *(int*)((byte*)matching + 76);
         if (library != 0)
         {
             Module.FreeLibrary(library);
         }
-        *(int*)((byte*)x + 76) = 0;
+        *(int*)((byte*)matching + 76) = 0;
     }
 
-    public static unsafe void ReleaseSensor(SGSensor* x)
+    public static unsafe void ReleaseSensor(SGSensor* sensor)
     {
         int library;
 
-        library = *(int*)((byte*)x + 132);
+        library = *(int*)((byte*)sensor + 132);
         if (library != 0)
         {
             Module.FreeLibrary(library);
         }
-        *(int*)((byte*)x + 132) = 0;
+        *(int*)((byte*)sensor + 132) = 0;
     }
 
-    public static unsafe void ReleaseExtraction(SGExtraction* x)
+    public static unsafe void ReleaseExtraction(SGExtraction* extraction)
     {
         int library;
 
-        library = *(int*)((byte*)x + 20);
+        library = *(int*)((byte*)extraction + 20);
         if (library != 0)
         {
             Module.FreeLibrary(library);
         }
-        *(int*)((byte*)x + 20) = 0;
+        *(int*)((byte*)extraction + 20) = 0;
     }
 
-    public static unsafe int ResetMatchingError(SGMatching* x)
+    public static unsafe int ResetMatchingError(SGMatching* matching)
     {
-        *(int*)((byte*)x + 84) = 0;
+        *(int*)((byte*)matching + 84) = 0;
         return 0;
     }
 
@@ -137,24 +137,24 @@ internal partial class Module
     /// The error is set to 1 up front. It is cleared to 0 only when the interface pointer at offset
     /// 0 is non-zero, and only then is pSensor written.
     /// </summary>
-    public static unsafe int GetSensorInterface(SGSensor* x, ISensor** pSensor)
+    public static unsafe int GetSensorInterface(SGSensor* sensor, ISensor** pSensor)
     {
-        *(int*)((byte*)x + 140) = 1;
-        int sensor = *(int*)x;
-        if (sensor != 0)
+        *(int*)((byte*)sensor + 140) = 1;
+        int sensorInterface = *(int*)sensor;
+        if (sensorInterface != 0)
         {
-            *(int*)pSensor = sensor;
-            *(int*)((byte*)x + 140) = 0;
+            *(int*)pSensor = sensorInterface;
+            *(int*)((byte*)sensor + 140) = 0;
         }
-        return *(int*)((byte*)x + 140);
+        return *(int*)((byte*)sensor + 140);
     }
 
-    public static unsafe SGUtil* InitUtil(SGUtil* x)
+    public static unsafe SGUtil* InitUtil(SGUtil* util)
     {
-        return x;
+        return util;
     }
 
-    public static unsafe void ReleaseUtil(SGUtil* x)
+    public static unsafe void ReleaseUtil(SGUtil* util)
     {
     }
 }
